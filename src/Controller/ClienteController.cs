@@ -16,14 +16,14 @@ namespace GestionClientes.Controller
         // Método para insertar un nuevo cliente
         public string InsertarCliente(string cedula, string nombre)
         {
-            // IsNullOrEmpty accepts whitespace, so a cédula of spaces passes the check and is
-            // stored as typed, without trimming.
-            if (string.IsNullOrEmpty(cedula))
+            // IsNullOrWhiteSpace also rejects a value of only spaces; valid values are stored as
+            // typed, without trimming.
+            if (string.IsNullOrWhiteSpace(cedula))
             {
                 return "Error: La cédula no puede estar vacía.";
             }
             
-            if (string.IsNullOrEmpty(nombre))
+            if (string.IsNullOrWhiteSpace(nombre))
             {
                 return "Error: El nombre no puede estar vacío.";
             }

@@ -43,7 +43,9 @@ namespace GestionClientes.Tests
 
         [Theory]
         [InlineData("", "Ana")]
+        [InlineData("   ", "Ana")]
         [InlineData("200", "")]
+        [InlineData("200", "   ")]
         [InlineData("100", "Ana")]
         public void InsertarCliente_Invalido_DaErrorYNoCuenta(string cedula, string nombre)
         {
