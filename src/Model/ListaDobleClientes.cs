@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace GestionClientes.Model
 {
     /// <summary>
-    /// Doubly linked list kept sorted by Cedula in ordinal-culture string order, without
+    /// Doubly linked list kept sorted by Cedula in current-culture string order, without
     /// duplicates, so it can be walked forward or backward.
     /// </summary>
     public class ListaDobleClientes
